@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class Cardashfail : MonoBehaviour {
+
+
+	
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnCollisionEnter(Collision Levelfail)
+
+	{
+
+		if (Levelfail.gameObject.tag == "Player" && this.gameObject.tag == "obstacle")
+
+		{
+			Invoke("Callwin", 7.5f);
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class failanim : MonoBehaviour {
+	public GameObject Title;
+	public GameObject home;
+	public GameObject retry;
+	public GameObject more;
+	
+	// Use this for initialization
+	void Start () {
+		iTween.MoveFrom(Title,iTween.Hash("x",-1500,"delay",0.1f,"easetype",iTween.EaseType.easeInOutBounce));
+		iTween.MoveFrom(home,iTween.Hash("x",-1500,"delay",0.5f,"easetype",iTween.EaseType.easeInOutBounce));
+		iTween.MoveFrom(retry,iTween.Hash("x",-1500,"delay",0.9f,"easetype",iTween.EaseType.easeInOutBounce));
+		iTween.MoveFrom(more,iTween.Hash("x",-1500,"delay",1.3f,"easetype",iTween.EaseType.easeInOutBounce));
+		Invoke("DisplayAd",2.2f);
+	}
+	void DisplayAd()
+
+	{
+		GameConfigs.mee.ShowAd ();
+	}
+}
