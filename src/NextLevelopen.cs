@@ -14,7 +14,7 @@ public class NextLevelopen : MonoBehaviour {
 	void Nextlevel () {
 		
 		int level = PlayerPrefs.GetInt("CurrentLevel");
-		if(PlayerPrefs.GetInt("CurrnetLevel") == 4){
+		if(PlayerPrefs.GetInt("CurrentLevel") == 4){
 			GameObject mapItems = GameObject.Find("Levels");
 			Debug.Log("Level=" + level);
 			if(mapItems.transform.localPosition.x == 0){

@@ -66,6 +66,8 @@ public class menubtns : MonoBehaviour {
 	}
 	public void Restore()
 	{
+		string[] skus = new string[] { "com.prisoner.transporter.noads", "com.prisoner.transporter.unlocklevels"};
+		GoogleIAB.queryInventory( skus );
 		Debug.Log("restore...");
 	}
 	public void AllLevels()

@@ -24,6 +24,19 @@ public abstract class GameTest {
 		return new GameObject(name) { tag = tag };
 	}
 
+	// Lays out a script as a scene holds it, each of its GameObject fields set to an object of its own.
+	protected static T Lay<T> (string tag = "Untagged") where T : MonoBehaviour, new() {
+		T script = Make(typeof(T).Name, tag).AddComponent<T>();
+		foreach (FieldInfo field in typeof(T).GetFields()) {
+			if (field.FieldType == typeof(GameObject)) field.SetValue(script, Make(field.Name));
+		}
+		return script;
+	}
+
+	protected int Count (string text) {
+		return log.ToString().Split(text).Length - 1;
+	}
+
 	// Boots the game as its first scene does: GameConfigs, then the Menu scene after 0.5 s.
 	protected static void Boot () {
 		Make("GameConfigs").AddComponent<GameConfigs>();
