@@ -23,4 +23,8 @@ public class Cardashfail : MonoBehaviour {
 			Invoke("Callwin", 7.5f);
 		}
 	}
+	void Callwin()
+	{
+		Application.LoadLevel("Fail");
+	}
 }

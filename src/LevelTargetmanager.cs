@@ -77,6 +77,12 @@ public class LevelTargetmanager : MonoBehaviour {
 	
 	void FinishLevel()
 	{
+		LevelCompleted = true;
+		int currLevel=PlayerPrefs.GetInt("CurrentLevel");
+		if(currLevel>=PlayerPrefs.GetInt("TotalLevelsUnlocked")){
+			PlayerPrefs.SetInt("TotalLevelsUnlocked",currLevel+1);
+		}
+		Application.LoadLevel ("Win");
 	}
 	
 	
