@@ -30,8 +30,8 @@ public class RCCCarChange : MonoBehaviour {
 
     public static bool GameStart;
     void Awake(){
-
-
+		objects = new GameObject[] { car1, car2, car3, car4, car5, car6, car7, car8, car9, car10 };
+		mainCamera = GetComponent<Camera>();
 	}
     void gamestart(){
 		GameStart = true;
@@ -75,11 +75,11 @@ public class RCCCarChange : MonoBehaviour {
 		// Clearing selectScreen stops both the camera Lerp above and these buttons.
 		if(GUI.Button(new Rect(Screen.width / 2 - 60, Screen.height - 100, 120f, 50f), "Select")){
 			selectScreen			= false;
-			objects[0].GetComponent<RCCCarControllerV2>().canControl				= true;
-			objects[0].GetComponent<RCCCarControllerV2>().KillOrStartEngine();
+			objects[activeObjectIdx].GetComponent<RCCCarControllerV2>().canControl				= true;
+			objects[activeObjectIdx].GetComponent<RCCCarControllerV2>().KillOrStartEngine();
 			GetComponent<RCCCamManager>().enabled	= true;
-			GetComponent<RCCCamManager>().target		= objects[0].transform;
-			GetComponent<RCCCarCamera>().playerCar	= objects[0].transform;
+			GetComponent<RCCCamManager>().target		= objects[activeObjectIdx].transform;
+			GetComponent<RCCCarCamera>().playerCar	= objects[activeObjectIdx].transform;
 			this.GetComponent<RCCCamManager>().cameraChangeCount = 5;
 			GetComponent<RCCCamManager>().ChangeCamera();
 			}
