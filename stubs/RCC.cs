@@ -27,12 +27,10 @@ public class RCCCamManager : MonoBehaviour {
 
 public class RCCCarCamera : MonoBehaviour {
 	public Transform playerCar;
-	public float distance = 6f;
-	public float height = 2f;
 
 	// Keeps the camera behind and above the car.
 	void Update () {
 		if (playerCar == null) return;
-		transform.position = playerCar.position - playerCar.forward * distance + new Vector3(0, height, 0);
+		transform.position = playerCar.position - playerCar.forward * 6f + new Vector3(0, 2f, 0);
 	}
 }

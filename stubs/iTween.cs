@@ -77,7 +77,6 @@ public class iTween : MonoBehaviour {
 		Value = Vector3.Lerp(from, to, t);
 		if (t >= 1) {
 			Destroy(this);
-			enabled = false;
 			if (args.ContainsKey("onComplete")) gameObject.SendMessage((string)args["onComplete"]);
 		}
 	}
