@@ -93,6 +93,9 @@ public class LevelTests : GameTest {
 		Assert.True(truck.dustbin1.activeSelf);
 		Assert.Null(GameObject.Find("Destination"));
 		Assert.Equal("1/2", GameObject.Find("CounterText").GetComponent<Text>().text);
+		Engine.Collide(second, Make("Ground"));
+		Assert.True(controls.mobileControls.activeSelf);
+		Assert.True(arrows.arrow2.activeSelf);
 		Engine.Collide(second, player);
 		Assert.True(arrows.arrow3.activeSelf);
 		Engine.Run(1.5f);
