@@ -89,7 +89,6 @@ public class LevelTargetmanager : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		string counterText = TargetsFinished.ToString () + "/" + LevelTarget.ToString ();
-		CounterText.text = counterText.ToString ();
+		CounterText.text = TargetsFinished.ToString () + "/" + LevelTarget.ToString ();
 	}
 }

@@ -156,7 +156,7 @@ public class TimeManager : MonoBehaviour
 				
 				GUI.skin.label.fontSize = 18;
 								
-				TimerText.text = text.ToString();
+				TimerText.text = text;
 				  
 
 
