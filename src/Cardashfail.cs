@@ -13,11 +13,11 @@ public class Cardashfail : MonoBehaviour {
 	
 	}
 
-	void OnCollisionEnter(Collision Levelfail)
+	void OnCollisionEnter(Collision collision)
 
 	{
 
-		if (Levelfail.gameObject.tag == "Player" && this.gameObject.tag == "obstacle")
+		if (collision.gameObject.tag == "Player" && this.gameObject.tag == "obstacle")
 
 		{
 			Invoke("Callwin", 7.5f);

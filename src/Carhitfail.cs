@@ -27,11 +27,11 @@ public class Carhitfail : MonoBehaviour {
 	}
 
 	
-	void OnCollisionEnter(Collision DashPoint)
+	void OnCollisionEnter(Collision collision)
 		
 	{
 		
-		if (DashPoint.gameObject.tag == "Player" && this.gameObject.tag == "obstacle")
+		if (collision.gameObject.tag == "Player" && this.gameObject.tag == "obstacle")
 			
 		{
 			if (PlayerPrefs.GetInt("health") == 3) {

@@ -16,10 +16,10 @@ public class LevelFinishTag : MonoBehaviour {
 	
 	}
 	
-	void OnCollisionEnter(Collision Levelfinish)
+	void OnCollisionEnter(Collision collision)
 	{
-		Debug.Log ("collider" + Levelfinish.gameObject.tag);
-		if (Levelfinish.gameObject.tag == "Player") {
+		Debug.Log ("collider" + collision.gameObject.tag);
+		if (collision.gameObject.tag == "Player") {
 				if (this.gameObject.tag == "Finish") {
 						Camersaonoff.instance.charecter3.gameObject.SetActive (true);
 						Camersaonoff.instance.charecter4.gameObject.SetActive (true);
@@ -27,7 +27,7 @@ public class LevelFinishTag : MonoBehaviour {
 						Camersaonoff.instance.policewalk2.gameObject.SetActive (true);
 						Invoke ("Callwin", 7.5f);
 				} else if (this.gameObject.tag == "Finish1") {
-						Debug.Log ("collider" + Levelfinish.gameObject.name);
+						Debug.Log ("collider" + collision.gameObject.name);
 						Level2Controls.instance.charecter3.gameObject.SetActive (true);
 						Level2Controls.instance.camera2.gameObject.SetActive (true);
 						Level2Controls.instance.camera1.gameObject.SetActive (false);

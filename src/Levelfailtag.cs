@@ -14,10 +14,10 @@ public class Levelfailtag : MonoBehaviour {
 	
 	}
 
-	void OnCollisionEnter(Collision Levelfailtag)
+	void OnCollisionEnter(Collision collision)
 	{
-		Debug.Log ("collider" + Levelfailtag.gameObject.tag);
-		if (Levelfailtag.gameObject.tag == "Player" && this.gameObject.tag == "PlaneFail")
+		Debug.Log ("collider" + collision.gameObject.tag);
+		if (collision.gameObject.tag == "Player" && this.gameObject.tag == "PlaneFail")
 		
 		{
 			Application.LoadLevel("Fail");

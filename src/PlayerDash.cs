@@ -15,11 +15,11 @@ public class PlayerDash : MonoBehaviour {
 		
 	}
 	
-	void OnCollisionEnter(Collision DashPoint)
+	void OnCollisionEnter(Collision collision)
 		
 	{
 		
-		if (DashPoint.gameObject.tag == "Player" && this.gameObject.tag == "Dash")
+		if (collision.gameObject.tag == "Player" && this.gameObject.tag == "Dash")
 			
 		{
 			EnemyBlood1 = GameObject.Find("BloodParticle").GetComponent<ParticleSystem>();

@@ -15,11 +15,11 @@ public class SignalLightsOn : MonoBehaviour {
 		
 	}
 
-	void OnTriggerEnter(Collider Signallight)
+	void OnTriggerEnter(Collider other)
 		
 	{
 		
-		if (Signallight.gameObject.tag == "Player") {
+		if (other.gameObject.tag == "Player") {
 				if (this.gameObject.tag == "Signal") {
 						Debug.Log ("SignalEnter");
 						charecteranimsignals.instance.Redsignal.SetActive (true);

@@ -10,9 +10,9 @@ public class destinationpoint : MonoBehaviour {
 	void Update () {
 	
 	}
-	void OnCollisionEnter (Collision Targetpoint) {
-		print("destination="+Targetpoint.gameObject.name);
-		if (Targetpoint.gameObject.tag=="Player" &&this.gameObject.tag=="Destination")
+	void OnCollisionEnter (Collision collision) {
+		print("destination="+collision.gameObject.name);
+		if (collision.gameObject.tag=="Player" &&this.gameObject.tag=="Destination")
 		{
 			print ("Destnation touch");
 			
@@ -26,7 +26,7 @@ public class destinationpoint : MonoBehaviour {
 
 
 
-		if (Targetpoint.gameObject.tag=="Player" &&this.gameObject.tag=="Destination1")
+		if (collision.gameObject.tag=="Player" &&this.gameObject.tag=="Destination1")
 		{
 			print ("Destnation touch");
 			
@@ -39,7 +39,7 @@ public class destinationpoint : MonoBehaviour {
 			Invoke("Dustbin2",0.35f );
 
 		}
-		if (Targetpoint.gameObject.tag=="Player" &&this.gameObject.tag=="Destination2")
+		if (collision.gameObject.tag=="Player" &&this.gameObject.tag=="Destination2")
 		{
 			print ("Destnation touch");
 			
@@ -50,7 +50,7 @@ public class destinationpoint : MonoBehaviour {
 			iTween.MoveTo (controlsonoff.instance.dustbin3.gameObject, iTween.Hash ("y",1.5, "time",0.5f));
 			Invoke("Dustbin3",0.5f);
 		}
-		if (Targetpoint.gameObject.tag=="Player" &&this.gameObject.tag=="Destination3")
+		if (collision.gameObject.tag=="Player" &&this.gameObject.tag=="Destination3")
 		{
 			print ("Destnation touch");
 			
@@ -61,7 +61,7 @@ public class destinationpoint : MonoBehaviour {
 			iTween.MoveTo (controlsonoff.instance.dustbin4.gameObject, iTween.Hash ("y",1.5, "time",0.5f));
 			Invoke("Dustbin4",0.5f);
 		}
-		if (Targetpoint.gameObject.tag=="Player" &&this.gameObject.tag=="Destination4")
+		if (collision.gameObject.tag=="Player" &&this.gameObject.tag=="Destination4")
 		{
 			print ("Destnation touch");
 			
